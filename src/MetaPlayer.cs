@@ -49,10 +49,10 @@ public class MetaPlayer : MonoBehaviour {
 
 		if(listaPlayer.Count>=3)
 		{	
-			// The cast drops the fraction first: 12.7 is saved as 112. The list is never cleared,
+			// The cast drops the fraction first: 12.7 is saved as 13. The list is never cleared,
 			// so this stays true on later frames.
-			puntaje_script.GuardarPuntaje("Puntaje_Actual",(int)puntaje_script.puntajeGanado + 100);
-			puntaje_script.CalcularPuntajeMayor((int)puntaje_script.puntajeGanado + 100);
+			puntaje_script.GuardarPuntaje("Puntaje_Actual",(int)puntaje_script.puntajeGanado + 1);
+			puntaje_script.CalcularPuntajeMayor((int)puntaje_script.puntajeGanado + 1);
 
 			// This is a Build Settings index, so reordering scenes changes the destination.
 			Application.LoadLevel(7);
