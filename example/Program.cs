@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -12,7 +11,6 @@ public class Escena {
 
 	static readonly Type[] metasPlayer = { typeof(MetaPlayer), typeof(Meta2Player), typeof(Meta3Player), typeof(Meta4Player), typeof(Meta5Player) };
 
-	public GameObject manager = new GameObject();
 	public GameObject meta = new GameObject();
 	public UIManager ui = new GameObject().AddComponent<UIManager>();
 	public List<Text> textos = new List<Text>();
@@ -20,6 +18,7 @@ public class Escena {
 	// Sets the fields that the scene would set, then calls Start as the engine does.
 	public Escena(int pista, float puntajeGanado) {
 		SceneManager.loadedScene = -1;
+		GameObject manager = new GameObject();
 		manager.AddComponent<Puntaje>().puntajeGanado = puntajeGanado;
 		foreach (Type tipo in new[] { metasPlayer[pista - 1], typeof(MetaCPU1), typeof(MetaCPU2), typeof(MetaCPU3), typeof(MetaCPU4) }) {
 			Component script = meta.AddComponent(tipo);
