@@ -34,7 +34,7 @@ public class Meta5Player : MonoBehaviour {
 		if(othercollider.gameObject.tag == "Player")
 		{
 			//Esto es para incrementar de uno en uno hasta llegar a 3 vueltas.
-			listaPlayer.Add(othercollider); ;
+			listaPlayer.Add(othercollider);
 			Debug.Log ("El Player tiene vuelta  "+listaPlayer.Count);
 			listaPlayerText.text = "Lap Player : " + listaPlayer.Count;
 		}

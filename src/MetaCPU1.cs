@@ -21,7 +21,7 @@ public class MetaCPU1 : MonoBehaviour {
 		if(othercollider.gameObject.tag == "CPU1")
 		{
 			//Esto es para incrementar de uno en uno hasta llegar a 3 vueltas.
-			listaCPU1.Add(othercollider); ;
+			listaCPU1.Add(othercollider);
 			Debug.Log ("Trigger es amarillo "+listaCPU1.Count);
 			listaCPU1Text.text = "LapCPU1 : " + listaCPU1.Count;
 		}

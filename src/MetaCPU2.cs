@@ -21,7 +21,7 @@ public class MetaCPU2 : MonoBehaviour {
 		if(othercollider.gameObject.tag == "CPU2")
 		{
 			//Esto es para incrementar de uno en uno hasta llegar a 3 vueltas.
-			listaCPU2.Add(othercollider); ;
+			listaCPU2.Add(othercollider);
 			Debug.Log ("Trigger es naranja "+listaCPU2.Count);
 			listaCPU2Text.text = "LapCPU2 : " + listaCPU2.Count;
 		}

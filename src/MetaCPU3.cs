@@ -21,7 +21,7 @@ public class MetaCPU3 : MonoBehaviour {
 		if(othercollider.gameObject.tag == "CPU3")
 		{
 			//Esto es para incrementar de uno en uno hasta llegar a 3 vueltas.
-			listaCPU3.Add(othercollider); ;
+			listaCPU3.Add(othercollider);
 			Debug.Log ("Trigger es Verde "+listaCPU3.Count);
 			listaCPU3Text.text = "LapCPU3 : " + listaCPU3.Count;
 		}

@@ -21,7 +21,7 @@ public class MetaCPU4 : MonoBehaviour {
 		if(othercollider.gameObject.tag == "CPU4")
 		{
 			//Esto es para incrementar de uno en uno hasta llegar a 3 vueltas.
-			listaCPU4.Add(othercollider); ;
+			listaCPU4.Add(othercollider);
 			Debug.Log ("Trigger es violeta "+listaCPU4.Count);
 			listaCPU4Text.text = "LapCPU4 : " + listaCPU4.Count;
 		}
